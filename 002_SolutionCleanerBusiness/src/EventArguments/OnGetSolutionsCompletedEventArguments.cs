@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using SolutionCleaner.Business.Enumerables;
+
+namespace SolutionCleaner.Business.EventArguments
+{
+    /// <summary>
+    /// Raised when the solution search ends; the list may be partial when Canceled is true.
+    /// </summary>
+    public class OnGetSolutionsCompletedEventArguments : EventArgs
+    {
+        #region Constructors
+        public OnGetSolutionsCompletedEventArguments(bool aCanceled, List<String> aSolutionPathList)
+        {
+            this.Canceled = aCanceled;
+            this.SolutionPathList = aSolutionPathList;
+        }
+        #endregion
+
+        #region Properties
+        public Boolean Canceled
+        {
+            get;
+            private set;
+        }
+
+        public List<String> SolutionPathList
+        {
+            get;
+            private set;
+        }
+        #endregion
+    }
+}
