@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -22,7 +23,7 @@ namespace SolutionCleaner
 		// Variables
 		//-----------------------------------------------------------------------------
 
-		private string _CheckNewVersionUrl                   = @"http://vendor.example/updateinfo/solutioncleaner.xml";
+		private string _CheckNewVersionUrl                   = ConfigurationManager.AppSettings["CheckNewVersionUrl"] ?? @"http://vendor.example/updateinfo/solutioncleaner.xml";
 		private string _CheckNewVersionApplicationName       = null;
 		private Version _ProgramVersion                      = null;
 
@@ -85,6 +86,9 @@ namespace SolutionCleaner
 			_CheckNewVersionApplicationName = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).ProductName;
 			_ProgramVersion = new Version(FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).ProductVersion);
 			_BusinessLayer = new BusinessLayer(_CheckNewVersionUrl, _CheckNewVersionApplicationName, _ProgramVersion);
+			_BusinessLayer.OnGetSolutionsCompleted += new EventHandler<OnGetSolutionsCompletedEventArguments>(BusinessLayer_OnGetSolutionsCompleted);
+			_BusinessLayer.OnGetPathToDeleteListCompleted += new EventHandler<OnGetPathToDeleteListCompletedEventArguments>(BusinessLayer_OnGetPathToDeleteListCompleted);
+			_BusinessLayer.OnDeleteFilesCompleted += new EventHandler<OnDeleteFilesCompletedEventArguments>(BusinessLayer_OnDeleteFilesCompleted);
 			_BusinessLayer.OnCleaningProcessStateUpdate += new EventHandler<OnCleaningProcessStateUpdateEventArgument>(BusinessLayer_OnCleaningProcessStateUpdate);
 			_BusinessLayer.OnNewVersionChecked += new EventHandler<OnNewVersionCheckedEventArgument>(BusinessLayer_OnNewVersionChecked);
 
@@ -94,6 +98,7 @@ namespace SolutionCleaner
 			_Path = aPath;
 
 			InitializeComponent();
+			UpdateGUI();
 			
 			switch (_Mode)
 			{
@@ -203,9 +208,9 @@ namespace SolutionCleaner
 					_BusinessLayer.CancelGetPathToDeleteListAsync();
 				}
 
-				if (_BusinessLayer.GetSolutionsAsyncIsBusy)
+				if (_BusinessLayer.DeleteFilesAsyncIsBusy)
 				{
-					_BusinessLayer.CancelGetSolutionsAsync();
+					_BusinessLayer.CancelDeleteFilesAsync();
 				}
 
 				// The work keeps running until a completion event arrives, so the wait cursor

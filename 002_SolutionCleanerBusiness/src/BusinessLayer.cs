@@ -117,9 +117,9 @@ namespace SolutionCleaner.Business
 
         private void GetSolutionsBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Result is null after cancellation. If DoWork threw, reading e.Result throws again
-            // here.
-            _OnGetSolutionsCompleted(this, new OnGetSolutionsCompletedEventArguments(e.Cancelled, (List<string>)e.Result));
+            // Result is not read after cancellation, where it throws. If DoWork threw, reading
+            // e.Result throws again here.
+            _OnGetSolutionsCompleted(this, new OnGetSolutionsCompletedEventArguments(e.Cancelled, e.Cancelled ? null : (List<string>)e.Result));
         }
 
         public void GetPathToDeleteListAsync(CleanBinMode aCleanBinMode, CleanSourceControlMode aCleanSourceControlMode, string aTargetDirectory, bool aCleanBinFolders, bool aCleanObjFolders, bool aCleanUserFiles, bool aCleanSourceControlFiles, bool aCleanBackupFiles, bool aCleanRoslynTempFiles, bool aCleanUnitTestFiles)
@@ -264,7 +264,7 @@ namespace SolutionCleaner.Business
 
         private void GetPathToDeleteListBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            _OnGetPathToDeleteListCompleted(this, new OnGetPathToDeleteListCompletedEventArguments(e.Cancelled, (List<string>)e.Result));
+            _OnGetPathToDeleteListCompleted(this, new OnGetPathToDeleteListCompletedEventArguments(e.Cancelled, e.Cancelled ? null : (List<string>)e.Result));
         }
 
         public void DeleteFilesAsync(List<string> aPathList)
@@ -383,7 +383,7 @@ namespace SolutionCleaner.Business
 
         private void DeleteFilesBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            _OnDeleteFilesCompleted(this, new OnDeleteFilesCompletedEventArguments(e.Cancelled, (List<UnhandeledItem>)e.Result));
+            _OnDeleteFilesCompleted(this, new OnDeleteFilesCompletedEventArguments(e.Cancelled, e.Cancelled ? null : (List<UnhandeledItem>)e.Result));
         }
 
         /// <summary>

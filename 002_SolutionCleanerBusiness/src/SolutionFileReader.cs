@@ -39,10 +39,9 @@ namespace SolutionCleaner.Business
                 sr.Close();
             }
 
-            // Only Environment.NewLine splits rows, so a file with bare LF endings becomes one row
-            // and yields no projects; blank rows are dropped, which keeps the next-row check below
-            // aligned.
-            lSolutionFileRows = lSolutionFileContents.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            // Rows split on CRLF and on bare LF alike; blank rows are dropped, which keeps the
+            // next-row check below aligned.
+            lSolutionFileRows = lSolutionFileContents.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
             foreach (String lRow in lSolutionFileRows)
             {

@@ -7,6 +7,8 @@ namespace SolutionCleaner.Business.Enumerables
     {
         None,
         Folder,
-        DefinedLocation
+        DefinedLocation,
+        EntireBinFolder = Folder,
+        DefinedLocationBinFolder = DefinedLocation,
     }
 }

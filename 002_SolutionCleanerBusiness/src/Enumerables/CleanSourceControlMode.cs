@@ -9,5 +9,8 @@ namespace SolutionCleaner.Business.Enumerables
         Tfs,
         Git,
         TfsGit,
+        OnlyTFS = Tfs,
+        OnlyGIT = Git,
+        TFSAndGIT = TfsGit,
     }
 }

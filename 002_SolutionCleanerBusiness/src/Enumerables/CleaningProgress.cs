@@ -11,5 +11,10 @@ namespace SolutionCleaner.Business.Enumerables
         DeleteFiles,
         Complete,
         Canceled,
+        Default = None,
+        Step1_CreateWorklist = CountNumberOfSolutions,
+        Step2_GetPathToDeleteList = GetPathToDeleteList,
+        Step3_DeleteFoundFiles = DeleteFiles,
+        Completed = Complete,
     }
 }
