@@ -21,6 +21,12 @@ namespace SolutionCleaner.Tests
         private readonly string _Root = Path.Combine(Path.GetTempPath(), "SolutionCleanerTests", Guid.NewGuid().ToString("N"));
         private readonly BusinessLayer _BusinessLayer = new BusinessLayer(UnservedUpdateUrl, "Solution Cleaner", new Version(1, 0, 0, 0));
 
+        public BusinessLayerTests()
+        {
+            // The library raises its state updates without checking for a subscriber.
+            _BusinessLayer.OnCleaningProcessStateUpdate += (aSender, e) => { };
+        }
+
         public void Dispose()
         {
             Directory.Delete(_Root, true);
@@ -96,7 +102,6 @@ namespace SolutionCleaner.Tests
         [Fact]
         public void CleaningRun_DeletesWhatWasChosenAndKeepsTheRest()
         {
-            _BusinessLayer.OnCleaningProcessStateUpdate += (aSender, e) => { };
             string solutionPath = CreateSolution("\n");
 
             Assert.Equal(new List<string> { solutionPath }, GetSolutions());
@@ -118,7 +123,6 @@ namespace SolutionCleaner.Tests
         [Fact]
         public void GetPathToDeleteList_ReadsProjectsOfSolutionSavedWithCrLf()
         {
-            _BusinessLayer.OnCleaningProcessStateUpdate += (aSender, e) => { };
             CreateSolution("\r\n");
 
             List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, false, false, false);
@@ -130,7 +134,6 @@ namespace SolutionCleaner.Tests
         [Fact]
         public void GetPathToDeleteList_DefinedLocationTakesOutputPathsInsideTheTarget()
         {
-            _BusinessLayer.OnCleaningProcessStateUpdate += (aSender, e) => { };
             CreateSolution("\n");
             // An OutputPath that leaves the target directory is not cleaned.
             File.WriteAllText(Path.Combine(_Root, "App", "App.csproj"), "<Project><PropertyGroup><OutputPath>../../outside/</OutputPath></PropertyGroup></Project>");
@@ -143,7 +146,6 @@ namespace SolutionCleaner.Tests
         [Fact]
         public void DeleteFiles_ReportsWhatCouldNotBeDeleted()
         {
-            _BusinessLayer.OnCleaningProcessStateUpdate += (aSender, e) => { };
             Directory.CreateDirectory(Path.Combine(_Root, "obj"));
 
             // The system refuses to delete a file of /proc, even for root.

@@ -35,9 +35,10 @@ namespace SolutionCleaner.Tests
 
                 OnNewVersionCheckedEventArgument checkedEventArgument = null;
                 ManualResetEventSlim done = new ManualResetEventSlim();
-                BusinessLayer businessLayer = null;
-                businessLayer = new BusinessLayer("http://127.0.0.1:" + port + "/updateinfo/solutioncleaner.xml", "Solution Cleaner", new Version(1, 0, 0, 0));
-                businessLayer.OnNewVersionChecked += (aSender, e) => { checkedEventArgument = e; done.Set(); };
+                // Subscribed before DoCheck, as BusinessLayer does, so the answer cannot be missed.
+                NewVersionChecker newVersionChecker = new NewVersionChecker("http://127.0.0.1:" + port + "/updateinfo/solutioncleaner.xml", "Solution Cleaner", new Version(1, 0, 0, 0));
+                newVersionChecker.OnNewVersionChecked += (aSender, e) => { checkedEventArgument = e; done.Set(); };
+                newVersionChecker.DoCheck();
 
                 Assert.True(done.Wait(TimeSpan.FromSeconds(20)));
                 Assert.Equal(aHasNewVersion, checkedEventArgument.HasNewVersion);
