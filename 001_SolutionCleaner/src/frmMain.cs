@@ -226,6 +226,12 @@ namespace SolutionCleaner
 				throw new Exception("Unsupported dialog result");
 			}
 
+			// With no step running no completion event arrives to reset the cursor.
+			if ((_BusinessLayer.GetSolutionsAsyncIsBusy == false) && (_BusinessLayer.GetPathToDeleteListAsyncIsBusy == false) && (_BusinessLayer.DeleteFilesAsyncIsBusy == false))
+			{
+				this.Cursor = Cursors.Arrow;
+			}
+
 			UpdateGUI();
 		}
 		#endregion
@@ -270,7 +276,14 @@ namespace SolutionCleaner
 		{
 			// A canceled step moves the state to Canceled, which re-enables the target and options
 			// groups.
-			if (e.Canceled == false)
+			if (e.Error != null)
+			{
+				// The step ended on an exception, for example on a subfolder that cannot be read.
+				MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				_CleaningProgress = Business.Enumerables.CleaningProgress.Default;
+				this.Cursor = Cursors.Arrow;
+			}
+			else if (e.Canceled == false)
 			{
 				this.Cursor = Cursors.Arrow;
 
@@ -307,6 +320,7 @@ namespace SolutionCleaner
 				else
 				{
 					MessageBox.Show(this, "No solutions where found; nothing to do", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					_CleaningProgress = Business.Enumerables.CleaningProgress.Default;
 				}
 			}
 			else
@@ -320,7 +334,13 @@ namespace SolutionCleaner
 
 		private void BusinessLayer_OnGetPathToDeleteListCompleted(object sender, OnGetPathToDeleteListCompletedEventArguments e)
 		{
-			if (e.Canceled == false)
+			if (e.Error != null)
+			{
+				MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				_CleaningProgress = Business.Enumerables.CleaningProgress.Default;
+				this.Cursor = Cursors.Arrow;
+			}
+			else if (e.Canceled == false)
 			{
 				// The list is kept on the form while step 3 deletes the paths it holds.
 				_PathToDeleteList = e.PathToDeleteList;

@@ -109,17 +109,15 @@ namespace SolutionCleaner.Business
                 e.Cancel = true;
                 e.Result = null;
 
-                // The cancelled path reports false for the cancel flag here, unlike the other two
-                // workers, which report true.
-                _OnCleaningProcessStateUpdate(this, new OnCleaningProcessStateUpdateEventArgument(false, 2, 2, CleaningProgress.CountNumberOfSolutions));
+                _OnCleaningProcessStateUpdate(this, new OnCleaningProcessStateUpdateEventArgument(true, 2, 2, CleaningProgress.CountNumberOfSolutions));
             }
         }
 
         private void GetSolutionsBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Result is not read after cancellation, where it throws. If DoWork threw, reading
-            // e.Result throws again here.
-            _OnGetSolutionsCompleted(this, new OnGetSolutionsCompletedEventArguments(e.Cancelled, e.Cancelled ? null : (List<string>)e.Result));
+            // Result is not read after cancellation or after DoWork threw, where it throws; the
+            // exception is handed on as Error instead.
+            _OnGetSolutionsCompleted(this, new OnGetSolutionsCompletedEventArguments(e.Cancelled, (e.Cancelled || e.Error != null) ? null : (List<string>)e.Result, e.Error));
         }
 
         public void GetPathToDeleteListAsync(CleanBinMode aCleanBinMode, CleanSourceControlMode aCleanSourceControlMode, string aTargetDirectory, bool aCleanBinFolders, bool aCleanObjFolders, bool aCleanUserFiles, bool aCleanSourceControlFiles, bool aCleanBackupFiles, bool aCleanRoslynTempFiles, bool aCleanUnitTestFiles)
@@ -264,7 +262,7 @@ namespace SolutionCleaner.Business
 
         private void GetPathToDeleteListBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            _OnGetPathToDeleteListCompleted(this, new OnGetPathToDeleteListCompletedEventArguments(e.Cancelled, e.Cancelled ? null : (List<string>)e.Result));
+            _OnGetPathToDeleteListCompleted(this, new OnGetPathToDeleteListCompletedEventArguments(e.Cancelled, (e.Cancelled || e.Error != null) ? null : (List<string>)e.Result, e.Error));
         }
 
         public void DeleteFilesAsync(List<string> aPathList)

@@ -95,6 +95,12 @@ namespace SolutionCleaner.Business
                 returnList.Add(Path.Combine(Path.GetDirectoryName(_Project.ProjectPath), "Debug"));
                 returnList.Add(Path.Combine(Path.GetDirectoryName(_Project.ProjectPath), "Release"));
             }
+            else if (_Project.ProjectType == ProjectType.InstallShield)
+            {
+                // InstallShield has no bin folder, so both modes take the OutputPath values read
+                // in the constructor.
+                returnList.AddRange(_BinFolderList);
+            }
             else
             {
                 throw new Exception("Unsupported ProjectType");

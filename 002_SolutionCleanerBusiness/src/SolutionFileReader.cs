@@ -84,6 +84,10 @@ namespace SolutionCleaner.Business
                                 lRowCopy = lRowCopy.Remove(0, 4);
                                 // Parse Project File Path
                                 lProjectFilePath = Path.Combine(this._SolutionFileDirectory, lRowCopy.Substring(0, lRowCopy.IndexOf('"')));
+                                // Remove irrelevant data
+                                lRowCopy = lRowCopy.Remove(0, lRowCopy.IndexOf('"'));
+                                // Parse Project Id, the project's own GUID at the end of the row
+                                Guid.TryParse(lRowCopy.Trim('"', ',', ' '), out lProjectId);
                                 // lLoopRowNumber tracks the index of lRow, so the next row is the
                                 // one directly below; a Project line as the last row falls through
                                 // and clears the whole list.
@@ -134,9 +138,6 @@ namespace SolutionCleaner.Business
                                             break;
                                     }
 
-                                    // The GUID kept is the first one on the row, the one inside
-                                    // Project(...), not the project's own GUID at the end of the
-                                    // row.
                                     this._ProjectList.Add(new Project(lProjectId, lProjectName, lProjectFilePath, projectType));
 
                                     lLoopRowNumber++;

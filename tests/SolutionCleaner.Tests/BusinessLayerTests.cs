@@ -67,18 +67,18 @@ namespace SolutionCleaner.Tests
             return solutionPath;
         }
 
-        private List<string> GetSolutions()
+        private OnGetSolutionsCompletedEventArguments GetSolutions(string aPath)
         {
             OnGetSolutionsCompletedEventArguments completed = null;
             ManualResetEventSlim done = new ManualResetEventSlim();
             _BusinessLayer.OnGetSolutionsCompleted += (aSender, e) => { completed = e; done.Set(); };
-            _BusinessLayer.GetSolutionsAsync(_Root);
+            _BusinessLayer.GetSolutionsAsync(aPath);
             Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
             Assert.False(completed.Canceled);
-            return completed.SolutionPathList;
+            return completed;
         }
 
-        private List<string> GetPathToDeleteList(CleanBinMode aCleanBinMode, bool aCleanBinFolders, bool aCleanObjFolders, bool aCleanUserFiles, bool aCleanBackupFiles, bool aCleanRoslynCache, bool aCleanUnitTests)
+        private OnGetPathToDeleteListCompletedEventArguments GetPathToDeleteList(CleanBinMode aCleanBinMode, bool aCleanBinFolders, bool aCleanObjFolders, bool aCleanUserFiles, bool aCleanBackupFiles, bool aCleanRoslynCache, bool aCleanUnitTests)
         {
             OnGetPathToDeleteListCompletedEventArguments completed = null;
             ManualResetEventSlim done = new ManualResetEventSlim();
@@ -86,7 +86,7 @@ namespace SolutionCleaner.Tests
             _BusinessLayer.GetPathToDeleteListAsync(aCleanBinMode, CleanSourceControlMode.TFSAndGIT, _Root, aCleanBinFolders, aCleanObjFolders, aCleanUserFiles, false, aCleanBackupFiles, aCleanRoslynCache, aCleanUnitTests);
             Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
             Assert.False(completed.Canceled);
-            return completed.PathToDeleteList;
+            return completed;
         }
 
         private OnDeleteFilesCompletedEventArguments DeleteFiles(List<string> aPathToDeleteList)
@@ -104,8 +104,8 @@ namespace SolutionCleaner.Tests
         {
             string solutionPath = CreateSolution("\n");
 
-            Assert.Equal(new List<string> { solutionPath }, GetSolutions());
-            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, true, true, false);
+            Assert.Equal(new List<string> { solutionPath }, GetSolutions(_Root).SolutionPathList);
+            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, true, true, false).PathToDeleteList;
             OnDeleteFilesCompletedEventArguments completed = DeleteFiles(pathToDeleteList);
 
             Assert.False(completed.Canceled);
@@ -125,7 +125,7 @@ namespace SolutionCleaner.Tests
         {
             CreateSolution("\r\n");
 
-            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, false, false, false);
+            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, false, false, false).PathToDeleteList;
 
             Assert.Contains(Path.Combine(_Root, "App", "bin"), pathToDeleteList);
             Assert.Contains(Path.Combine(_Root, "Lib", "obj"), pathToDeleteList);
@@ -138,9 +138,38 @@ namespace SolutionCleaner.Tests
             // An OutputPath that leaves the target directory is not cleaned.
             File.WriteAllText(Path.Combine(_Root, "App", "App.csproj"), "<Project><PropertyGroup><OutputPath>../../outside/</OutputPath></PropertyGroup></Project>");
 
-            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.DefinedLocationBinFolder, true, false, false, false, false, false);
+            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.DefinedLocationBinFolder, true, false, false, false, false, false).PathToDeleteList;
 
             Assert.Equal(new List<string> { Path.Combine(_Root, "Lib", @"out\Debug\") }, pathToDeleteList);
+        }
+
+        [Fact]
+        public void GetPathToDeleteList_TakesOutputPathOfInstallShieldProject()
+        {
+            Directory.CreateDirectory(Path.Combine(_Root, "Setup"));
+            File.WriteAllText(Path.Combine(_Root, "Setup", "Setup.isproj"), "<Project><PropertyGroup><OutputPath>Release\\</OutputPath></PropertyGroup></Project>");
+            File.WriteAllText(Path.Combine(_Root, "Setup.sln"), "Project(\"{6141683F-8A12-4E36-9623-2EB02B2C2303}\") = \"Setup\", \"Setup\\Setup.isproj\", \"{33333333-3333-3333-3333-333333333333}\"\nEndProject\n");
+
+            OnGetPathToDeleteListCompletedEventArguments completed = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, false, false, false);
+
+            Assert.Null(completed.Error);
+            Assert.Equal(new List<string> { Path.Combine(_Root, "Setup", @"Release\") }, completed.PathToDeleteList);
+        }
+
+        [Fact]
+        public void Steps_ReportTheErrorThatEndedThem()
+        {
+            // The chosen folder is gone by the time Start is pressed.
+            OnGetSolutionsCompletedEventArguments solutionsCompleted = GetSolutions(Path.Combine(_Root, "gone"));
+            Assert.IsType<DirectoryNotFoundException>(solutionsCompleted.Error);
+            Assert.Null(solutionsCompleted.SolutionPathList);
+
+            // The solution lists a project whose file is missing.
+            CreateSolution("\n");
+            File.Delete(Path.Combine(_Root, "Lib", "Lib.csproj"));
+            OnGetPathToDeleteListCompletedEventArguments pathsCompleted = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, false, false, false);
+            Assert.IsAssignableFrom<IOException>(pathsCompleted.Error);
+            Assert.Null(pathsCompleted.PathToDeleteList);
         }
 
         [Fact]

@@ -10,10 +10,11 @@ namespace SolutionCleaner.Business.EventArguments
     public class OnGetPathToDeleteListCompletedEventArguments : EventArgs
     {
         #region Constructors
-        public OnGetPathToDeleteListCompletedEventArguments(bool aCanceled, List<String> aPathToDeleteList)
+        public OnGetPathToDeleteListCompletedEventArguments(bool aCanceled, List<String> aPathToDeleteList, Exception aError)
         {
             this.Canceled = aCanceled;
             this.PathToDeleteList = aPathToDeleteList;
+            this.Error = aError;
         }
         #endregion
 
@@ -25,6 +26,15 @@ namespace SolutionCleaner.Business.EventArguments
         }
 
         public List<String> PathToDeleteList
+        {
+            get;
+            private set;
+        }
+
+        /// <summary>
+        /// The exception that ended the step, or null when it ended normally or was canceled.
+        /// </summary>
+        public Exception Error
         {
             get;
             private set;

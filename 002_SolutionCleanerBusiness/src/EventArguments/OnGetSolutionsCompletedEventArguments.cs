@@ -10,10 +10,11 @@ namespace SolutionCleaner.Business.EventArguments
     public class OnGetSolutionsCompletedEventArguments : EventArgs
     {
         #region Constructors
-        public OnGetSolutionsCompletedEventArguments(bool aCanceled, List<String> aSolutionPathList)
+        public OnGetSolutionsCompletedEventArguments(bool aCanceled, List<String> aSolutionPathList, Exception aError)
         {
             this.Canceled = aCanceled;
             this.SolutionPathList = aSolutionPathList;
+            this.Error = aError;
         }
         #endregion
 
@@ -25,6 +26,15 @@ namespace SolutionCleaner.Business.EventArguments
         }
 
         public List<String> SolutionPathList
+        {
+            get;
+            private set;
+        }
+
+        /// <summary>
+        /// The exception that ended the step, or null when it ended normally or was canceled.
+        /// </summary>
+        public Exception Error
         {
             get;
             private set;
