@@ -29,7 +29,7 @@ namespace SolutionCleaner
 
 		private BusinessLayer _BusinessLayer                        = null;
 		private Enumerables_SolutionCleaner.Mode _Mode              = Enumerables_SolutionCleaner.Mode.Program;
-		private Business.Enumerables.CleaningProgress _CleaningProgress  = Business.Enumerables.CleaningProgress.Default;
+		private Business.Enumerables.CleaningProgress _CleaningProgress  = Business.Enumerables.CleaningProgress.None;
 		/// <summary>
 		/// This is the item count of the current step as reported by the business layer. It sets
 		/// the scale of the progress bar.
@@ -152,10 +152,10 @@ namespace SolutionCleaner
 				switch (coboCleanBinFolders.SelectedIndex)
 				{
 					case 0:
-						_CleanBinMode = Business.Enumerables.CleanBinMode.EntireBinFolder;
+						_CleanBinMode = Business.Enumerables.CleanBinMode.Folder;
 						break;
 					case 1:
-						_CleanBinMode = Business.Enumerables.CleanBinMode.DefinedLocationBinFolder;
+						_CleanBinMode = Business.Enumerables.CleanBinMode.DefinedLocation;
 						break;
 					default:
 						throw new Exception("Unsupported item selected");
@@ -166,13 +166,13 @@ namespace SolutionCleaner
 				switch (coboCleanVersionControlFiles.SelectedIndex)
 				{
 					case 0:
-						_CleanSourceControlMode = Business.Enumerables.CleanSourceControlMode.TFSAndGIT;
+						_CleanSourceControlMode = Business.Enumerables.CleanSourceControlMode.TfsGit;
 						break;
 					case 1:
-						_CleanSourceControlMode = Business.Enumerables.CleanSourceControlMode.OnlyTFS;
+						_CleanSourceControlMode = Business.Enumerables.CleanSourceControlMode.Tfs;
 						break;
 					case 2:
-						_CleanSourceControlMode = Business.Enumerables.CleanSourceControlMode.OnlyGIT;
+						_CleanSourceControlMode = Business.Enumerables.CleanSourceControlMode.Git;
 						break;
 					default:
 						throw new Exception("Unsupported item selected");
@@ -280,7 +280,7 @@ namespace SolutionCleaner
 			{
 				// The step ended on an exception, for example on a subfolder that cannot be read.
 				MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-				_CleaningProgress = Business.Enumerables.CleaningProgress.Default;
+				_CleaningProgress = Business.Enumerables.CleaningProgress.None;
 				this.Cursor = Cursors.Arrow;
 			}
 			else if (e.Canceled == false)
@@ -314,13 +314,13 @@ namespace SolutionCleaner
 					else
 					{
 						// No, we do not need to clean anything so do nothing!
-						_CleaningProgress = Business.Enumerables.CleaningProgress.Default;
+						_CleaningProgress = Business.Enumerables.CleaningProgress.None;
 					}
 				}
 				else
 				{
 					MessageBox.Show(this, "No solutions where found; nothing to do", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-					_CleaningProgress = Business.Enumerables.CleaningProgress.Default;
+					_CleaningProgress = Business.Enumerables.CleaningProgress.None;
 				}
 			}
 			else
@@ -337,7 +337,7 @@ namespace SolutionCleaner
 			if (e.Error != null)
 			{
 				MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-				_CleaningProgress = Business.Enumerables.CleaningProgress.Default;
+				_CleaningProgress = Business.Enumerables.CleaningProgress.None;
 				this.Cursor = Cursors.Arrow;
 			}
 			else if (e.Canceled == false)
@@ -390,9 +390,9 @@ namespace SolutionCleaner
 				if (aNextStepIsOK == true)
 				{
 					MessageBox.Show(this, "The cleaning process is completed.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-					// This resets to Default through the normal state handler. Default uses a
+					// This resets to None through the normal state handler. None uses a
 					// fixed Maximum of 3, so passing 0 items is harmless here.
-					BusinessLayer_OnCleaningProcessStateUpdate(null, new OnCleaningProcessStateUpdateEventArgument(false, 0, 0, Business.Enumerables.CleaningProgress.Default));
+					BusinessLayer_OnCleaningProcessStateUpdate(null, new OnCleaningProcessStateUpdateEventArgument(false, 0, 0, Business.Enumerables.CleaningProgress.None));
 				}
 			}
 			else
@@ -438,7 +438,7 @@ namespace SolutionCleaner
 				tbTargetDirectory.Text = _Path;
 
 				// Every cleaning state must have a branch here; an unknown state throws.
-				if (_CleaningProgress == Business.Enumerables.CleaningProgress.Default)
+				if (_CleaningProgress == Business.Enumerables.CleaningProgress.None)
 				{
 					lblProgress.Text = "Click start to begin";
 					pbProgress.Maximum = 3;
@@ -453,7 +453,7 @@ namespace SolutionCleaner
 					btnCancel.Enabled = true;
 					this.Invalidate();
 				}
-				else if (_CleaningProgress == Business.Enumerables.CleaningProgress.Step1_CreateWorklist)
+				else if (_CleaningProgress == Business.Enumerables.CleaningProgress.CountNumberOfSolutions)
 				{
 					lblProgress.Text = "Step 1 : Counting solutions";
 					// Each of the three steps gets one third of the bar. With 10 items, step 1
@@ -470,7 +470,7 @@ namespace SolutionCleaner
 					btnCancel.Enabled = true;
 					this.Invalidate();
 				}
-				else if (_CleaningProgress == Business.Enumerables.CleaningProgress.Step2_GetPathToDeleteList)
+				else if (_CleaningProgress == Business.Enumerables.CleaningProgress.GetPathToDeleteList)
 				{
 					lblProgress.Text = "Step 2 : Interpretting solution file";
 					pbProgress.Maximum = 3 * _CurrentStepWorklistNumItems;
@@ -485,7 +485,7 @@ namespace SolutionCleaner
 					btnCancel.Enabled = true;
 					this.Invalidate();
 				}
-				else if (_CleaningProgress == Business.Enumerables.CleaningProgress.Step3_DeleteFoundFiles)
+				else if (_CleaningProgress == Business.Enumerables.CleaningProgress.DeleteFiles)
 				{
 					lblProgress.Text = "Step 3 : Deleting files";
 					pbProgress.Maximum = 3 * _CurrentStepWorklistNumItems;
@@ -500,7 +500,7 @@ namespace SolutionCleaner
 					btnCancel.Enabled = true;
 					this.Invalidate();
 				}
-				else if (_CleaningProgress == Business.Enumerables.CleaningProgress.Completed)
+				else if (_CleaningProgress == Business.Enumerables.CleaningProgress.Complete)
 				{
 					lblProgress.Text = "Cleaning completed";
 					pbProgress.Maximum = 3;

@@ -83,7 +83,7 @@ namespace SolutionCleaner.Tests
             OnGetPathToDeleteListCompletedEventArguments completed = null;
             ManualResetEventSlim done = new ManualResetEventSlim();
             _BusinessLayer.OnGetPathToDeleteListCompleted += (aSender, e) => { completed = e; done.Set(); };
-            _BusinessLayer.GetPathToDeleteListAsync(aCleanBinMode, CleanSourceControlMode.TFSAndGIT, _Root, aCleanBinFolders, aCleanObjFolders, aCleanUserFiles, false, aCleanBackupFiles, aCleanRoslynCache, aCleanUnitTests);
+            _BusinessLayer.GetPathToDeleteListAsync(aCleanBinMode, CleanSourceControlMode.TfsGit, _Root, aCleanBinFolders, aCleanObjFolders, aCleanUserFiles, false, aCleanBackupFiles, aCleanRoslynCache, aCleanUnitTests);
             Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
             Assert.False(completed.Canceled);
             return completed;
@@ -105,7 +105,7 @@ namespace SolutionCleaner.Tests
             string solutionPath = CreateSolution("\n");
 
             Assert.Equal(new List<string> { solutionPath }, GetSolutions(_Root).SolutionPathList);
-            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, true, true, false).PathToDeleteList;
+            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.Folder, true, true, false, true, true, false).PathToDeleteList;
             OnDeleteFilesCompletedEventArguments completed = DeleteFiles(pathToDeleteList);
 
             Assert.False(completed.Canceled);
@@ -125,7 +125,7 @@ namespace SolutionCleaner.Tests
         {
             CreateSolution("\r\n");
 
-            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, false, false, false).PathToDeleteList;
+            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.Folder, true, true, false, false, false, false).PathToDeleteList;
 
             Assert.Contains(Path.Combine(_Root, "App", "bin"), pathToDeleteList);
             Assert.Contains(Path.Combine(_Root, "Lib", "obj"), pathToDeleteList);
@@ -138,7 +138,7 @@ namespace SolutionCleaner.Tests
             // An OutputPath that leaves the target directory is not cleaned.
             File.WriteAllText(Path.Combine(_Root, "App", "App.csproj"), "<Project><PropertyGroup><OutputPath>../../outside/</OutputPath></PropertyGroup></Project>");
 
-            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.DefinedLocationBinFolder, true, false, false, false, false, false).PathToDeleteList;
+            List<string> pathToDeleteList = GetPathToDeleteList(CleanBinMode.DefinedLocation, true, false, false, false, false, false).PathToDeleteList;
 
             Assert.Equal(new List<string> { Path.Combine(_Root, "Lib", @"out\Debug\") }, pathToDeleteList);
         }
@@ -150,7 +150,7 @@ namespace SolutionCleaner.Tests
             File.WriteAllText(Path.Combine(_Root, "Setup", "Setup.isproj"), "<Project><PropertyGroup><OutputPath>Release\\</OutputPath></PropertyGroup></Project>");
             File.WriteAllText(Path.Combine(_Root, "Setup.sln"), "Project(\"{6141683F-8A12-4E36-9623-2EB02B2C2303}\") = \"Setup\", \"Setup\\Setup.isproj\", \"{33333333-3333-3333-3333-333333333333}\"\nEndProject\n");
 
-            OnGetPathToDeleteListCompletedEventArguments completed = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, false, false, false);
+            OnGetPathToDeleteListCompletedEventArguments completed = GetPathToDeleteList(CleanBinMode.Folder, true, true, false, false, false, false);
 
             Assert.Null(completed.Error);
             Assert.Equal(new List<string> { Path.Combine(_Root, "Setup", @"Release\") }, completed.PathToDeleteList);
@@ -167,7 +167,7 @@ namespace SolutionCleaner.Tests
             // The solution lists a project whose file is missing.
             CreateSolution("\n");
             File.Delete(Path.Combine(_Root, "Lib", "Lib.csproj"));
-            OnGetPathToDeleteListCompletedEventArguments pathsCompleted = GetPathToDeleteList(CleanBinMode.EntireBinFolder, true, true, false, false, false, false);
+            OnGetPathToDeleteListCompletedEventArguments pathsCompleted = GetPathToDeleteList(CleanBinMode.Folder, true, true, false, false, false, false);
             Assert.IsAssignableFrom<IOException>(pathsCompleted.Error);
             Assert.Null(pathsCompleted.PathToDeleteList);
         }

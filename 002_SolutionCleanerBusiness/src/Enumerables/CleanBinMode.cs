@@ -7,8 +7,6 @@ namespace SolutionCleaner.Business.Enumerables
     {
         None,
         Folder,
-        DefinedLocation,
-        EntireBinFolder = Folder,
-        DefinedLocationBinFolder = DefinedLocation,
+        DefinedLocation
     }
 }

@@ -9,8 +9,5 @@ namespace SolutionCleaner.Business.Enumerables
         Tfs,
         Git,
         TfsGit,
-        OnlyTFS = Tfs,
-        OnlyGIT = Git,
-        TFSAndGIT = TfsGit,
     }
 }

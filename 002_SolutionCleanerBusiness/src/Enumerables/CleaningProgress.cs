@@ -11,10 +11,5 @@ namespace SolutionCleaner.Business.Enumerables
         DeleteFiles,
         Complete,
         Canceled,
-        Default = None,
-        Step1_CreateWorklist = CountNumberOfSolutions,
-        Step2_GetPathToDeleteList = GetPathToDeleteList,
-        Step3_DeleteFoundFiles = DeleteFiles,
-        Completed = Complete,
     }
 }
